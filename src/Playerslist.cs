@@ -1,0 +1,67 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class Playerslist : Photon.MonoBehaviour {
+
+	public string roomName = "testRoom";
+
+	public Text[] Hover;
+	public GameObject P1;
+	public GameObject P2;
+	public GameObject P3;
+
+	public static Transform[] pl;
+
+	public Vector3[] lp;
+
+	public static int playerID;
+
+	public int pCount;
+
+	private static PhotonView ScenePhotonView;
+
+    private bool m_blocalPlayerJoined = false;
+
+	private int joinedPlayer;
+
+	/// <summary>
+	/// The flag limits the list refresh and count to the first call; playerID updates on every
+	/// call.
+	/// </summary>
+	void OnJoinedRoom() {
+		if (!m_blocalPlayerJoined)
+		{
+			UpdatePlayerList();
+			m_blocalPlayerJoined = true;
+			joinedPlayer += 1;
+		}
+		playerID = PhotonNetwork.player.ID;
+		Debug.Log ("playerID: " + playerID);
+	}
+
+	private void UpdatePlayerList(){
+		foreach (PhotonPlayer pp in PhotonNetwork.playerList)
+			Hover[6].text = string.Empty + pp.name;
+	}
+
+	public void Update(){
+      		foreach (PhotonPlayer pp in PhotonNetwork.playerList)
+		{
+			// Only slot count-1 is written, once per player, so it ends with the last listed name.
+			if (PhotonNetwork.playerList.Length==1)
+				Hover[0].text = string.Empty  + pp.name;
+			if (PhotonNetwork.playerList.Length==2)
+				Hover[1].text = string.Empty  + pp.name;
+			if (PhotonNetwork.playerList.Length==3)
+				Hover[2].text = string.Empty  + pp.name;
+			if (PhotonNetwork.playerList.Length==4)
+				Hover[3].text = string.Empty  + pp.name;
+			if (PhotonNetwork.playerList.Length==5)
+				Hover[4].text = string.Empty  + pp.name;
+			if (PhotonNetwork.playerList.Length==6)
+				Hover[5].text = string.Empty  + pp.name;
+			}
+	}
+
+
+}
