@@ -23,19 +23,17 @@ public class menu : Photon.MonoBehaviour {
 
 
 	/// <summary>
-	/// First-run seeding is keyed on selectedPlayer below 1. Since it is written back as 0, the
-	/// defaults are written again on every Start until something sets selectedPlayer to 1 or more,
-	/// and any progress is overwritten each time.
+	/// First-run seeding is keyed on selectedPlayer below 1. It selects the first vehicle (1), so
+	/// the defaults are written once, until RESET sets selectedPlayer back to 0.
 	/// </summary>
 	void Start () 
 	{
 		if (PlayerPrefs.GetInt ("selectedPlayer") < 1) {
-			PlayerPrefs.SetInt ("selectedPlayer", 0);
+			PlayerPrefs.SetInt ("selectedPlayer", 1);
 			PlayerPrefs.SetInt ("level", 0);
 			PlayerPrefs.SetInt ("EXP", 0);
-			// Starting currency goes to "Bucks". The shop reads and spends "Money", which is not
-			// seeded here.
-			PlayerPrefs.SetInt ("Bucks", 100000);
+			// Starting currency goes to "Money", which the shop reads and spends.
+			PlayerPrefs.SetInt ("Money", 100000);
 			
 			PlayerPrefs.SetInt ("Robot_mustang", 0);
 			PlayerPrefs.SetInt ("Robot_corvette", 0);
