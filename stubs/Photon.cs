@@ -38,8 +38,7 @@ public static class PhotonNetwork {
 		player.ID = room.Select (p => p.ID).DefaultIfEmpty ().Max () + 1;
 		room.Add (player);
 		playerList = room.ToArray ();
-		foreach (var g in Object.FindObjectsOfType<GameObject> ())
-			g.SendMessage ("OnJoinedRoom");
+		UnityEngine.SceneManagement.SceneManager.SendToAll ("OnJoinedRoom");
 		return true;
 	}
 }

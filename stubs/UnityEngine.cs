@@ -153,9 +153,11 @@ namespace UnityEngine.SceneManagement {
 		static Scene active = new Scene ();
 		public static Scene CreateScene (string sceneName) => active = new Scene { name = sceneName };
 		public static Scene GetActiveScene () => active;
-		public static void LoadScene (string sceneName) {
+		public static void LoadScene (string sceneName) { SendToAll ("Start"); }
+		// Sends the message to every GameObject of the scene.
+		internal static void SendToAll (string methodName) {
 			foreach (var g in Object.FindObjectsOfType<GameObject> ())
-				g.SendMessage ("Start");
+				g.SendMessage (methodName);
 		}
 	}
 }
