@@ -127,9 +127,12 @@ public class MARKET : MonoBehaviour {
 							// Adds 5 per purchase, so a speed of 250 becomes 255.
 							PlayerPrefs.SetInt ("Robot_ford_speed", PlayerPrefs.GetInt ("Robot_ford_speed") + 5);
 						}
+						if (PlayerPrefs.GetInt ("selectedPlayer") == 2) {
+							PlayerPrefs.SetInt ("Robot_BMV_speed", PlayerPrefs.GetInt ("Robot_BMV_speed") + 5);
+						}
 	
-						// The money is taken for any selected vehicle, while the stat increase
-						// above is applied only when selectedPlayer is 1.
+						// The money is taken for any selected vehicle, while a stat is raised only
+						// when selectedPlayer is 1 or 2.
 						PlayerPrefs.SetInt ("Money", PlayerPrefs.GetInt ("Money") - cena);
 					}
 					// "Нет" closes the whole shop panel and clears PlayerMode, so the next Player
@@ -160,6 +163,9 @@ public class MARKET : MonoBehaviour {
 							PlayerPrefs.SetInt ("Robot_ford_acceleration", PlayerPrefs.GetInt ("Robot_ford_acceleration") + 5);
 						
 						}
+						if (PlayerPrefs.GetInt ("selectedPlayer") == 2) {
+							PlayerPrefs.SetInt ("Robot_BMV_acceleration", PlayerPrefs.GetInt ("Robot_BMV_acceleration") + 5);
+						}
 			
 						PlayerPrefs.SetInt ("Money", PlayerPrefs.GetInt ("Money") - cena);
 					}
@@ -189,6 +195,9 @@ public class MARKET : MonoBehaviour {
 							
 							PlayerPrefs.SetInt ("Robot_ford_Brakes", PlayerPrefs.GetInt ("Robot_ford_Brakes") + 5);
 						}
+						if (PlayerPrefs.GetInt ("selectedPlayer") == 2) {
+							PlayerPrefs.SetInt ("Robot_BMV_Brakes", PlayerPrefs.GetInt ("Robot_BMV_Brakes") + 5);
+						}
 				
 						PlayerPrefs.SetInt ("Money", PlayerPrefs.GetInt ("Money") - cena);
 					}
@@ -201,13 +210,13 @@ public class MARKET : MonoBehaviour {
 					GUI.Label (new Rect (Screen.width * 0.42f, Screen.height * 0.52f, Screen.width * 0.45f, Screen.height * 0.45f), "Недостаточно средств!");
 				}
 			}
-			// Prompts 4 and 5 read and raise the same Brakes keys as prompt 3.
+			// Prompt 4 (suspension) raises the handling keys, prompt 5 (frame) the armor keys.
 			if (buy_window == 4) {
 				if (PlayerPrefs.GetInt ("selectedPlayer") == 1) {
-					SET_SPEED = PlayerPrefs.GetInt ("Robot_ford_Brakes");
+					SET_SPEED = PlayerPrefs.GetInt ("Robot_ford_handling");
 				}
 				if (PlayerPrefs.GetInt ("selectedPlayer") == 2) {
-					SET_SPEED = PlayerPrefs.GetInt ("Robot_BMV_Brakes");
+					SET_SPEED = PlayerPrefs.GetInt ("Robot_BMV_handling");
 				}
 				if (PlayerPrefs.GetInt ("Money") >= cena) {
 					GUI.Box (new Rect (Screen.width * 0.35f, Screen.height * 0.45f, Screen.width * 0.45f, Screen.height * 0.25f), "Купить?");
@@ -215,7 +224,10 @@ public class MARKET : MonoBehaviour {
 					if (GUI.Button (new Rect (Screen.width * 0.36f, Screen.height * 0.55f, Screen.width * 0.2f, Screen.height * 0.12f), "Да")) {
 						if (PlayerPrefs.GetInt ("selectedPlayer") == 1) {
 							
-							PlayerPrefs.SetInt ("Robot_ford_Brakes", PlayerPrefs.GetInt ("Robot_ford_Brakes") + 5);
+							PlayerPrefs.SetInt ("Robot_ford_handling", PlayerPrefs.GetInt ("Robot_ford_handling") + 5);
+						}
+						if (PlayerPrefs.GetInt ("selectedPlayer") == 2) {
+							PlayerPrefs.SetInt ("Robot_BMV_handling", PlayerPrefs.GetInt ("Robot_BMV_handling") + 5);
 						}
 					
 						PlayerPrefs.SetInt ("Money", PlayerPrefs.GetInt ("Money") - cena);
@@ -232,10 +244,10 @@ public class MARKET : MonoBehaviour {
 			
 			if (buy_window == 5) {
 				if (PlayerPrefs.GetInt ("selectedPlayer") == 1) {
-					SET_SPEED = PlayerPrefs.GetInt ("Robot_ford_Brakes");
+					SET_SPEED = PlayerPrefs.GetInt ("Robot_ford_armor");
 				}
 				if (PlayerPrefs.GetInt ("selectedPlayer") == 2) {
-					SET_SPEED = PlayerPrefs.GetInt ("Robot_BMV_Brakes");
+					SET_SPEED = PlayerPrefs.GetInt ("Robot_BMV_armor");
 				}
 				
 				if (PlayerPrefs.GetInt ("Money") >= cena) {
@@ -244,7 +256,10 @@ public class MARKET : MonoBehaviour {
 					if (GUI.Button (new Rect (Screen.width * 0.36f, Screen.height * 0.55f, Screen.width * 0.2f, Screen.height * 0.12f), "Да")) {
 						if (PlayerPrefs.GetInt ("selectedPlayer") == 1) {
 							
-							PlayerPrefs.SetInt ("Robot_ford_Brakes", PlayerPrefs.GetInt ("Robot_ford_Brakes") + 5);
+							PlayerPrefs.SetInt ("Robot_ford_armor", PlayerPrefs.GetInt ("Robot_ford_armor") + 5);
+						}
+						if (PlayerPrefs.GetInt ("selectedPlayer") == 2) {
+							PlayerPrefs.SetInt ("Robot_BMV_armor", PlayerPrefs.GetInt ("Robot_BMV_armor") + 5);
 						}
 				
 						PlayerPrefs.SetInt ("Money", PlayerPrefs.GetInt ("Money") - cena);
@@ -315,8 +330,8 @@ public class MARKET : MonoBehaviour {
 		}
 	}
 	/// <summary>
-	/// Toggles the equipment panel. riflesMode tracks only this panel, so opening it after the shop
-	/// replaces _window while PlayerMode stays true.
+	/// Toggles the equipment panel. Opening it replaces the shop and clears PlayerMode, so the next
+	/// Player press opens the shop again.
 	/// </summary>
 	private void ButtonToggle1(){
 		if (riflesMode) {
@@ -326,6 +341,7 @@ public class MARKET : MonoBehaviour {
 			chColor = false;
 		} else {
 			riflesMode = true;
+			PlayerMode = false;
 			_window = 2;		
 			chColor = false;
 
@@ -344,6 +360,7 @@ public class MARKET : MonoBehaviour {
 			chColor = false;
 		} else {
 			PlayerMode = true;
+			riflesMode = false;
 			_window = 1;		
 			chColor = false;
 

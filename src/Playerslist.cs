@@ -45,20 +45,22 @@ public class Playerslist : Photon.MonoBehaviour {
 	}
 
 	public void Update(){
+		int n = 0;
       		foreach (PhotonPlayer pp in PhotonNetwork.playerList)
 		{
-			// Only slot count-1 is written, once per player, so it ends with the last listed name.
-			if (PhotonNetwork.playerList.Length==1)
+			// Player n of the list goes to slot n-1; past the sixth nothing is shown.
+			n++;
+			if (n==1)
 				Hover[0].text = string.Empty  + pp.name;
-			if (PhotonNetwork.playerList.Length==2)
+			if (n==2)
 				Hover[1].text = string.Empty  + pp.name;
-			if (PhotonNetwork.playerList.Length==3)
+			if (n==3)
 				Hover[2].text = string.Empty  + pp.name;
-			if (PhotonNetwork.playerList.Length==4)
+			if (n==4)
 				Hover[3].text = string.Empty  + pp.name;
-			if (PhotonNetwork.playerList.Length==5)
+			if (n==5)
 				Hover[4].text = string.Empty  + pp.name;
-			if (PhotonNetwork.playerList.Length==6)
+			if (n==6)
 				Hover[5].text = string.Empty  + pp.name;
 			}
 	}

@@ -54,12 +54,18 @@ public class JobTests {
 		Assert.Equal (0, s.market._window);
 	}
 
-	[Fact]
-	public void YesBuysSpeedUpgrade () {
+	// Speed, suspension and frame buttons, for either vehicle.
+	[Theory]
+	[InlineData (1, 100, 100, "Robot_ford_speed")]
+	[InlineData (2, 100, 100, "Robot_BMV_speed")]
+	[InlineData (1, 100, 500, "Robot_ford_handling")]
+	[InlineData (2, 1700, 250, "Robot_BMV_armor")]
+	public void YesBuysChosenUpgradeForSelectedVehicle (int vehicle, float x, float y, string key) {
+		PlayerPrefs.SetInt ("selectedPlayer", vehicle);
 		Click (500, 900);
-		Click (100, 100);
+		Click (x, y);
 		Click (800, 650);
-		Assert.Equal (5, PlayerPrefs.GetInt ("Robot_ford_speed"));
+		Assert.Equal (5, PlayerPrefs.GetInt (key));
 		Assert.Equal (95000, PlayerPrefs.GetInt ("Money"));
 	}
 
@@ -144,6 +150,8 @@ public class JobTests {
 		s.Frame ();
 		Assert.Equal (3, Playerslist.playerID);
 		Assert.Equal ("You", s.players.Hover[6].text);
+		Assert.Equal ("Alice", s.players.Hover[0].text);
+		Assert.Equal ("Bob", s.players.Hover[1].text);
 		Assert.Equal ("You", s.players.Hover[2].text);
 	}
 
