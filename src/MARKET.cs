@@ -68,11 +68,11 @@ public class MARKET : MonoBehaviour {
 		// anywhere.
 		if (GUI.Button (new Rect (Screen.width * 0.2f, Screen.height * 0.8f, Screen.width * 0.19f, Screen.height * 0.2f), "Player"))
 		{
-			ButtonToggle();
+			PlayerButtonToggle();
 		}
 		if (GUI.Button (new Rect (Screen.width * 0.6f, Screen.height * 0.8f, Screen.width * 0.19f, Screen.height * 0.2f), "Equipment"))
 		{
-			ButtonToggle1();
+			EquipmentButtonToggle();
 		}
 		// Panel 1 is the upgrade shop. It shows the balance and one button per upgrade category; a
 		// button only chooses which buy_window is shown.
@@ -333,7 +333,7 @@ public class MARKET : MonoBehaviour {
 	/// Toggles the equipment panel. Opening it replaces the shop and clears PlayerMode, so the next
 	/// Player press opens the shop again.
 	/// </summary>
-	private void ButtonToggle1(){
+	private void EquipmentButtonToggle(){
 		if (riflesMode) {
 			riflesMode = false;
 			_window = 0;
@@ -352,7 +352,7 @@ public class MARKET : MonoBehaviour {
 	/// Toggles the shop panel. Closing it also sets selected to 1, just as closing the equipment
 	/// panel sets it to 2.
 	/// </summary>
-	private void ButtonToggle(){
+	private void PlayerButtonToggle(){
 		if (PlayerMode) {
 			PlayerMode = false;
 			_window = 0;
