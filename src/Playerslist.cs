@@ -41,7 +41,7 @@ public class Playerslist : Photon.MonoBehaviour {
 
 	private void UpdatePlayerList(){
 		foreach (PhotonPlayer pp in PhotonNetwork.playerList)
-			Hover[6].text = string.Empty + pp.name;
+			Hover[6].text = pp.name;
 	}
 
 	public void Update(){
@@ -51,17 +51,17 @@ public class Playerslist : Photon.MonoBehaviour {
 			// Player n of the list goes to slot n-1; past the sixth nothing is shown.
 			n++;
 			if (n==1)
-				Hover[0].text = string.Empty  + pp.name;
+				Hover[0].text = pp.name;
 			if (n==2)
-				Hover[1].text = string.Empty  + pp.name;
+				Hover[1].text = pp.name;
 			if (n==3)
-				Hover[2].text = string.Empty  + pp.name;
+				Hover[2].text = pp.name;
 			if (n==4)
-				Hover[3].text = string.Empty  + pp.name;
+				Hover[3].text = pp.name;
 			if (n==5)
-				Hover[4].text = string.Empty  + pp.name;
+				Hover[4].text = pp.name;
 			if (n==6)
-				Hover[5].text = string.Empty  + pp.name;
+				Hover[5].text = pp.name;
 			}
 	}
 

@@ -12,10 +12,8 @@ public class TopDownCamera : MonoBehaviour
 			return;
 		}
 
-		var newPosition = transform.position;
-
 		// XとZの座標だけ、ターゲットと同じにする
-		newPosition = target.transform.position;
+		var newPosition = target.position;
 		// カメラの高さを固定しておく
 		newPosition.y = 10;
 

@@ -130,8 +130,7 @@ public class menu : Photon.MonoBehaviour {
 	public void RESET()
 	{	GameControllers.instance.ShowAdsVideo();
 		PlayerPrefs.SetInt("selectedPlayer",0);
-		string fileName = SceneManager.GetActiveScene().name;
-		SceneManager.LoadScene(fileName);
+		SceneManager.LoadScene(SceneManager.GetActiveScene().name);
 	}
 
 }
