@@ -50,18 +50,8 @@ public class Playerslist : Photon.MonoBehaviour {
 		{
 			// Player n of the list goes to slot n-1; past the sixth nothing is shown.
 			n++;
-			if (n==1)
-				Hover[0].text = pp.name;
-			if (n==2)
-				Hover[1].text = pp.name;
-			if (n==3)
-				Hover[2].text = pp.name;
-			if (n==4)
-				Hover[3].text = pp.name;
-			if (n==5)
-				Hover[4].text = pp.name;
-			if (n==6)
-				Hover[5].text = pp.name;
+			if (n<=6)
+				Hover[n-1].text = pp.name;
 			}
 	}
 
